@@ -228,11 +228,11 @@ namespace WordFinder
             //return value
             bool returnBool = false;
 
-            //replace "?" with "." and wildcard character "*" with it's regex equivalent ".*""
-            string regExStr = searchLetters.Replace("?", ".");
+            //escape the other characters, then replace "?" with "." and wildcard character "*" with it's regex equivalent ".*""
+            string regExStr = Regex.Escape(searchLetters).Replace(@"\?", ".");
             // The "?" replacement runs first. Neither step produces a "?", so the order does not
             // change the result. For example, "c?t*" becomes "c.t.*".
-            regExStr = regExStr.Replace("*", ".*");
+            regExStr = regExStr.Replace(@"\*", ".*");
 
             //add the absolute start and end anchors
             regExStr = "^" + regExStr + "$";

@@ -59,6 +59,8 @@ namespace WordFinder
             // only "?" or only "*" runs no search, so the last result stays
             Assert.Equal("cats dogs 2 words found", find("???"));
             Assert.Equal("cats dogs 2 words found", find("**"));
+            // other characters are taken as they are, so "(" is no regex group
+            Assert.Equal("0 words found", find("(*"));
         }
 
         [Fact]
